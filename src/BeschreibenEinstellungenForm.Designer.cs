@@ -2,7 +2,6 @@ using WelteLin.Properties;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using YAT;
 
 namespace WelteLin
 {

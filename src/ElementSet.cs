@@ -206,8 +206,7 @@ namespace WelteLin
             //-------------------------------------------------------------
 
             Elements.Add(new ECtrl(ECtrl.Control.LineFeed, 0, 0, 0, 50));
-            // This heading text is what gets printed, exactly as written.
-            Elements.Add(new EBkgText("Allgemeine EinstellungenForm", 700));
+            Elements.Add(new EBkgText("Allgemeine Einstellungen", 700));
             Elements.Add(new ECtrl(ECtrl.Control.LineFeed, 0, 0, 0, 5));
             Elements.Add(new EText("Anzeigenhelligkeit"));
             Elements.Add(new EVarDef("_AnzeigenHelligkeit", 350));

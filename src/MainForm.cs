@@ -460,6 +460,10 @@ namespace WelteLin
 		}
 		void printDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// Mono leaves PrintableArea empty; the page's bounds stand in for it there.
+			RectangleF bereich = e.PageSettings.PrintableArea;
+			if (bereich.IsEmpty)
+				bereich = e.PageBounds;
 			//Dateiname out
 			StringFormat format = new StringFormat();
 			format.Alignment = StringAlignment.Center;
@@ -467,13 +471,13 @@ namespace WelteLin
 			e.Graphics.DrawString(FileName,
 			                      new Font("Arial", 10),
 			                      new SolidBrush(Color.Black),
-			                      new RectangleF(e.PageSettings.PrintableArea.Location, new SizeF(e.PageSettings.PrintableArea.Width, 15)),
+			                      new RectangleF(bereich.Location, new SizeF(bereich.Width, 15)),
 			                      format);
 			//Seite x out
 			e.Graphics.DrawString(string.Format("Seite {0}", ++PrintPageCurrent),
 			                      new Font("Arial", 10),
 			                      new SolidBrush(Color.Black),
-			                      new RectangleF(e.PageSettings.PrintableArea.Left, e.PageSettings.PrintableArea.Bottom-15, e.PageSettings.PrintableArea.Width, 15),
+			                      new RectangleF(bereich.Left, bereich.Bottom-15, bereich.Width, 15),
 			                      format);
 
 			ElementPaintArgs args = new ElementPaintArgs();
@@ -485,8 +489,8 @@ namespace WelteLin
 			ElementSet elem = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente;
 			
 			// These offsets keep the content clear of the 15-unit header and footer lines.
-			elem.X = e.PageSettings.PrintableArea.Left + 30;
-			elem.Y = e.PageSettings.PrintableArea.Top + 35;
+			elem.X = bereich.Left + 30;
+			elem.Y = bereich.Top + 35;
 			// The element set keeps its own position between pages and reports whether anything is
 			// left.
 			e.HasMorePages = elem.PrintPage(args);

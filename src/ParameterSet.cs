@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 
 
-using SaltControlPC;
 
 namespace WelteLin
 {
@@ -101,9 +100,10 @@ namespace WelteLin
             // detected.
             Version = 9;
 
-            // The entries from here to _SlaveVersion are created with a name only and get no
+            // The entries from here to _Beschreibung are created with a name only and get no
             // address from this method. They are meant to be found by name through the indexer,
-            // alongside the addressed entries.
+            // alongside the addressed entries. The two version bytes live in the General area as
+            // well, with a byte default.
             Paras.Add(new Parameter("_Name"));
             Paras.Add(new Parameter("_Bearbeiter"));
             Paras.Add(new Parameter("_Seriennummer"));
@@ -111,8 +111,8 @@ namespace WelteLin
             Paras.Add(new Parameter("_Gelesen"));
             Paras.Add(new Parameter("_Geschrieben"));
             Paras.Add(new Parameter("_Beschreibung"));
-            Paras.Add(new Parameter("_MasterVersion"));
-            Paras.Add(new Parameter("_SlaveVersion"));
+            Paras.Add(new Parameter("_MasterVersion", Parameter.Mem.General, 0, (byte)0, Parameter.Category.Neutral));
+            Paras.Add(new Parameter("_SlaveVersion", Parameter.Mem.General, 0, (byte)0, Parameter.Category.Neutral));
 
             // The address steps follow the width of the default's type. A byte, sbyte or bool
             // default advances the address by one, for example 10, 11, 12. When adding a

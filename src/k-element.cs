@@ -510,7 +510,7 @@ namespace WelteLin
 		/// <param name="name">K-Parameter.</param>
 		/// <param name="x">Position auf der x-Achse.</param>
 		/// <param name="stringList">Stringliste.</param>
-		public EVarStringlist (string name, float x, string[] stringList) : base (name, x)
+		public EVarStringlist (string name, float x, params string[] stringList) : base (name, x)
 		{
 			this.Strings = stringList;
 		}
@@ -609,7 +609,7 @@ namespace WelteLin
 		/// <param name="name">K-Parameter.</param>
 		/// <param name="x">Position auf der x-Achse.</param>
 		/// <param name="stringList">Stringliste.</param>
-		public EVarDefStringlist (string name, float x, string[] stringList) : base (name, x)
+		public EVarDefStringlist (string name, float x, params string[] stringList) : base (name, x)
 		{
 			this.Strings = stringList;
 		}
@@ -1085,7 +1085,7 @@ namespace WelteLin
 		/// <param name="x">Position auf der x-Achse.</param>
 		/// <param name="offsetTop">Offset zwischen top und bottom.</param>
 		/// <param name="stringlist">Stringliste.</param>
-		public EErrWarnTextStringlist (string top, string bottom, string errwarn, float x, int offsetTop, string[] stringlist) : this ()
+		public EErrWarnTextStringlist (string top, string bottom, string errwarn, float x, int offsetTop, params string[] stringlist) : this ()
 		{
 			this.X = x;
 			this.NameTop = top;
