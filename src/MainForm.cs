@@ -195,6 +195,13 @@ namespace WelteLin
 			procinfo.FileName = (string)item.Tag;
 			// The shell opens the document with whatever program is associated with its type.
 			procinfo.UseShellExecute = true;
+			// Mono no longer hands a document to the desktop's opener itself, so it is called
+			// directly there.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				procinfo.Arguments = "\"" + procinfo.FileName + "\"";
+				procinfo.FileName = "xdg-open";
+			}
 			Process.Start(procinfo);
 		}
 		void MainForm_MouseWheel(object sender, MouseEventArgs e)

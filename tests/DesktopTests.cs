@@ -172,6 +172,20 @@ namespace WelteLin.Tests
             ToolStripMenuItem service = (ToolStripMenuItem)eintraege[0];
             Assert.AreEqual(new[] { "Wartung" }, service.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             Assert.AreEqual(Path.Combine(hilfe, "Bedienung.txt"), eintraege[1].Tag);
+
+            // The desktop's opener, set up with an entry for text files that copies what it gets.
+            string xdg = Path.Combine(ordner, "xdg");
+            string geoeffnet = Path.Combine(ordner, "geoeffnet.txt");
+            Directory.CreateDirectory(Path.Combine(xdg, "applications"));
+            File.WriteAllText(Path.Combine(xdg, "applications", "kopie.desktop"),
+                "[Desktop Entry]\nType=Application\nName=Kopie\nExec=cp %f " + geoeffnet + "\nMimeType=text/plain;\n");
+            File.WriteAllText(Path.Combine(xdg, "mimeapps.list"), "[Default Applications]\ntext/plain=kopie.desktop\n");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", xdg);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+            eintraege[1].PerformClick();
+            for (int i = 0; i < 100 && !File.Exists(geoeffnet); i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.AreEqual("Hilfe", File.ReadAllText(geoeffnet));
         }
     }
 }
