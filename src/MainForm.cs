@@ -455,6 +455,9 @@ namespace WelteLin
 		}
 		void druckenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			// Mono's print preview leaves its preview controller on the document.
+			if (printDocument.PrintController.IsPreview)
+				printDocument.PrintController = new StandardPrintController();
 			if (printDialog.ShowDialog() == DialogResult.OK)
 				printDocument.Print();
 		}
@@ -471,6 +474,14 @@ namespace WelteLin
 			RectangleF bereich = e.PageSettings.PrintableArea;
 			if (bereich.IsEmpty)
 				bereich = e.PageBounds;
+			// Mono's printer graphics places text in points but lines in 1/100 inch; drawing in
+			// points scaled to 1/100 inch puts both in the same place (text comes out smaller).
+			if (Environment.OSVersion.Platform == PlatformID.Unix && !printDocument.PrintController.IsPreview)
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ResetTransform();
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			}
 			//Dateiname out
 			StringFormat format = new StringFormat();
 			format.Alignment = StringAlignment.Center;
