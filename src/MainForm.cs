@@ -278,7 +278,7 @@ namespace WelteLin
 			try
 			{
 				// A data set with a known file is written back to that file before it is closed.
-				Stream stream = File.OpenWrite(FileName);
+				Stream stream = new FileStream(FileName, FileMode.Create);
 				if (stream != null)
 				{
 					XmlSerializer xml = new XmlSerializer(typeof(DatenSet));

@@ -66,6 +66,8 @@ namespace WelteLin.Tests
             string pfad = Path.Combine(ordner, "streuer.k-center");
             Hilfen.Schreibe(pfad, Hilfen.Beispiel());
             byte[] vorher = File.ReadAllBytes(pfad);
+            // With CRLF line endings the file is longer than what Close writes back.
+            File.WriteAllText(pfad, File.ReadAllText(pfad).Replace("\n", "\r\n"));
 
             Hilfen.Oeffnen(form, pfad);
             Hilfen.Klick(form, "OnSchliessen_Click");
