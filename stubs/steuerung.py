@@ -12,9 +12,9 @@
 # SPEICHERDATEI holds all memories between runs as one binary file (byte offsets):
 #
 #       0  master flash   32768 bytes
-#   32768  master EEPROM   4096 bytes  (byte 0 = master version)
+#   32768  master EEPROM   4096 bytes  (byte 0 = version of the master's firmware)
 #   36864  slave flash    32768 bytes
-#   69632  slave EEPROM    4096 bytes  (byte 0 = slave version)
+#   69632  slave EEPROM    4096 bytes  (byte 0 = version of the slave's firmware)
 #   73728  slave FRAM      2048 bytes
 #   75776  total size
 #
@@ -22,13 +22,21 @@
 # command line (default 7 and 7), and is created at once. The file is read once at start and
 # written at each start command (the end of a session) and at exit (SIGTERM, SIGINT, SIGHUP), so
 # change it only while the stand-in is not running.
+#
+# Like the real firmware, which puts its own version into EEPROM byte 0 when it starts, each start
+# command (slave 0x10, master 0x00) writes the unit's firmware version there. That version belongs to
+# the firmware image at the start of the unit's flash, looked up in the Central.xml beside
+# SPEICHERDATEI (the build's bin/Central.xml for bin/steuerung.bin); a flash that matches none of its
+# images, or no Central.xml there, keeps the version the unit had (at start: EEPROM byte 0).
 
+import base64
 import os
 import select
 import signal
 import sys
 import termios
 import tty
+import xml.etree.ElementTree as ET
 
 # Flash page size. PageFill sends its count as a single byte, so a page must stay below 256.
 PAGE = 128
@@ -59,9 +67,13 @@ BEFEHLE = {
     0x19: ('basis2', SLAVE_FRAM),
     0x1A: ('schreiben', SLAVE_FRAM),
     0x1B: ('lesen', SLAVE_FRAM),
-    0x10: ('start', None),
-    0x00: ('start', None),
+    0x10: ('start', SLAVE_FLASH),
+    0x00: ('start', MASTER_FLASH),
 }
+# The EEPROM whose byte 0 holds the version of the firmware in a flash.
+EEPROM = {MASTER_FLASH: MASTER_EEPROM, SLAVE_FLASH: SLAVE_EEPROM}
+# Where Central.xml keeps a version's image of each flash.
+ABBILDER = {MASTER_FLASH: 'Daten/MasterFlash/Daten', SLAVE_FLASH: 'Daten/SlaveFlash/Daten'}
 OPERANDEN = {'basis4': 4, 'basis2': 2, 'schreiben': 1, 'fuellen': 1}
 
 
@@ -82,6 +94,8 @@ class Steuerung:
             self.speicher[MASTER_EEPROM][0] = versionen[0]
             self.speicher[SLAVE_EEPROM][0] = versionen[1]
             self.sichern()
+        # The version of each unit's running firmware.
+        self.versionen = {f: self.speicher[e][0] for f, e in EEPROM.items()}
         # One address per memory; each flash has its own page buffer.
         self.adresse = [0] * len(GROESSEN)
         self.puffer = {MASTER_FLASH: bytearray(), SLAVE_FLASH: bytearray()}
@@ -94,6 +108,17 @@ class Steuerung:
             for s in self.speicher:
                 f.write(s)
         os.replace(temp, self.datei)
+
+    def firmware(self, flash):
+        """The version of the firmware image at the start of the flash, as the Central.xml beside the
+        memory file lists it; else the version the unit had."""
+        central = os.path.join(os.path.dirname(os.path.abspath(self.datei)), 'Central.xml')
+        if os.path.exists(central):
+            for version in ET.parse(central).getroot().findall('versions/Version'):
+                abbild = base64.b64decode(version.findtext(ABBILDER[flash]) or '')
+                if abbild and self.speicher[flash][:len(abbild)] == abbild:
+                    return int(version.get('Nummer')) & 0xFF
+        return self.versionen[flash]
 
     def abbrechen(self):
         """Drops a frame that still waits for operand bytes."""
@@ -130,6 +155,8 @@ class Steuerung:
             self.speicher[ziel][a:a + len(daten)] = daten
             self.puffer[ziel] = bytearray()
         elif aktion == 'start':
+            self.versionen[ziel] = self.firmware(ziel)
+            self.speicher[EEPROM[ziel]][0] = self.versionen[ziel]
             self.sichern()
         # Handshake bytes 0xFF/0xE0 and unknown bytes are only echoed.
         return antwort
