@@ -209,6 +209,7 @@ namespace WelteLin
             {
                 DialogResult = DialogResult.Cancel;
                 Close();
+                return;
             }
 
             bld.MasterEepromSetBase(0x0000);

@@ -79,6 +79,13 @@ namespace WelteLin
         public int SlaveVersionFile { get; set; }
         public int gVersionIndexFile { get; set; }
 
+        /// <summary>
+        /// Schriften der Schritte, die FormState in jedem Zustand den Labels zuweist.
+        /// </summary>
+        private Font fontHeader = new Font("Arial", 12, FontStyle.Underline);
+        private Font font = new Font("Arial", 9.75f);
+        private Font fontHeaderBold = new Font("Arial", 12, FontStyle.Bold | FontStyle.Underline);
+        private Font fontBold = new Font("Arial", 9.75f, FontStyle.Bold);
 
         /// <summary>
         /// Erzeugt das Element.
@@ -97,6 +104,13 @@ namespace WelteLin
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                fontHeader.Dispose();
+                font.Dispose();
+                fontHeaderBold.Dispose();
+                fontBold.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -326,6 +340,7 @@ namespace WelteLin
             this.Name = "BeschreibenForm";
             this.ShowInTaskbar = false;
             this.Load += new EventHandler(this.BeschreibenForm_Load);
+            this.FormClosing += new FormClosingEventHandler(this.BeschreibenForm_FormClosing);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             ((ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -395,6 +410,7 @@ namespace WelteLin
             // has to disconnect it.
             if (beschreibenEinsteungenForm.ShowDialog() != DialogResult.OK)
             {
+                beschreibenEinsteungenForm.Dispose();
                 this.bld.Disconnect();
                 this.FormState(0);
                 return;
@@ -416,6 +432,7 @@ namespace WelteLin
             Settings.Default.VentilReglerUebertragen =
                 beschreibenEinsteungenForm.VentilreglerCheckBox.Checked;
             Settings.Default.Save();
+            beschreibenEinsteungenForm.Dispose();
 
 
             this.DatenLesenWorker.RunWorkerAsync();
@@ -624,13 +641,6 @@ namespace WelteLin
         /// <param name="state">0=Neutral;1=Lesen;2=PC;3=Beschreiben</param>
         private void FormState(int state)
         {
-            Font fontHeader = new Font("Arial", 12, FontStyle.Underline);
-            Font font = new Font("Arial", 9.75f);
-
-            Font fontHeaderBold = new Font("Arial", 12, FontStyle.Bold | FontStyle.Underline);
-            Font fontBold = new Font("Arial", 9.75f, FontStyle.Bold);
-
-
             Bitmap bitmapArrow = Resources.arrow_right_green;
             Bitmap bitmapWrong = Resources.delete;
             Bitmap bitmapChecked = Resources.check;
@@ -739,6 +749,14 @@ namespace WelteLin
                     this.FertigButton.Focus();
                     break;
             }
+        }
+
+        private void BeschreibenForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A running read or write is asked to stop, and its completed handler closes the port;
+            // a cancelled read starts no write.
+            this.DatenLesenWorker.CancelAsync();
+            this.DatenSchreibenWorker.CancelAsync();
         }
 
         private void FertigButton_Click(object sender, EventArgs e)

@@ -150,12 +150,21 @@ namespace WelteLin
                 {
                     try
                     {
-                        // An ApplicationException only means there was no answer on this port, so
-                        // the loop moves on to the next one; any other error ends the whole
-                        // search.
+                        // An ApplicationException only means there was no answer on this port, and
+                        // a port that cannot be opened (held by another program, or gone) is
+                        // passed over as well, so the loop moves on to the next one; any other
+                        // error ends the whole search.
                         DoConnect(s);
                     }
                     catch(ApplicationException)
+                    {
+                        continue;
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        continue;
+                    }
+                    catch (System.IO.IOException)
                     {
                         continue;
                     }
@@ -261,8 +270,15 @@ namespace WelteLin
                 try
                 {
                     // The slave is started before the master, and any echo errors are ignored
-                    // because the port is being closed anyway.
+                    // because the port is being closed anyway; the master is started even when
+                    // the slave gave no echo.
                     SndRcvChkByte(SLAVE_START);
+                }
+                catch (ApplicationException)
+                {
+                }
+                try
+                {
                     SndRcvChkByte(MASTER_START);
                 }
                 catch (ApplicationException)

@@ -138,7 +138,9 @@ namespace WelteLin
         {
             // Draws at the position passed in epa, not at X/Y. Height is the thickness of the
             // line.
-            epa.Graph.FillRectangle(new SolidBrush(farbeLine), new RectangleF(epa.X, epa.Y, Width, Height));
+            Brush brush = new SolidBrush(farbeLine);
+            epa.Graph.FillRectangle(brush, new RectangleF(epa.X, epa.Y, Width, Height));
+            brush.Dispose();
         }
     }
 
@@ -219,7 +221,10 @@ namespace WelteLin
 
             RectangleF rect = new RectangleF(epa.X, epa.Y, Width, Height);
 
-            epa.Graph.DrawString(s, font, new SolidBrush(farbeText), rect);
+            Brush brush = new SolidBrush(farbeText);
+            epa.Graph.DrawString(s, font, brush, rect);
+            brush.Dispose();
+            font.Dispose();
         }
     }
 }

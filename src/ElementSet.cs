@@ -162,8 +162,11 @@ namespace WelteLin
                 }
             }
 
-            // Reached once every entry has been consumed. A further call with no BeginPrint in
-            // between paints nothing and returns false again.
+            // Reached once every entry has been consumed; Width and Height are finalized as at a
+            // page feed. A further call with no BeginPrint in between paints nothing and returns
+            // false again.
+            Width += X;
+            Height = epa.Y + Y;
             return false;
         }
 

@@ -102,7 +102,7 @@ namespace WelteLin
 
             try
             {
-                Stream stm = new FileStream(filename, FileMode.Open);
+                Stream stm = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 if (stm == null)
                 { throw new Exception("Kann datei nicht öffnen"); }
 

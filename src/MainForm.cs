@@ -174,8 +174,9 @@ namespace WelteLin
 				// Each entry shows the shell icon for its file type, shrunk to 24x24. Scaling is
 				// off and the item is 30 high so the thumbnail is not stretched to the strip's
 				// image size.
-				Image image = Icon.ExtractAssociatedIcon(sFile).ToBitmap();
-				item.Image = image.GetThumbnailImage(24, 24, null, System.IntPtr.Zero);
+				using (Icon icon = Icon.ExtractAssociatedIcon(sFile))
+				using (Image image = icon.ToBitmap())
+					item.Image = image.GetThumbnailImage(24, 24, null, System.IntPtr.Zero);
 				item.ImageScaling = ToolStripItemImageScaling.None; 
 				item.AutoSize = false;
 				item.Height = 30;
@@ -231,6 +232,7 @@ namespace WelteLin
 						case ".k-center":
 							Stream stream = null;
 							if ((stream = oeffnenFileDialog.OpenFile()) != null )
+							using (stream)
 							{
 								XmlSerializer xml = new XmlSerializer(typeof(DatenSet));
 								dsFile = (DatenSet)xml.Deserialize(stream);
@@ -314,9 +316,11 @@ namespace WelteLin
 						xml.Serialize(stream, dsFile);
 						stream.Close();
 	
+						FileName = speichernUnterFileDialog.FileName;
 						oeffnenFileDialog.FileName = FileName;
 						speichernUnterFileDialog.FileName = FileName;
 						// Saving also closes the data set, just like closing does.
+						Text = "K-Center v2.0";
 						FileName = "";
 						FileOpen = false;
 						FileHasToSave = false;
@@ -484,19 +488,24 @@ namespace WelteLin
 			}
 			//Dateiname out
 			StringFormat format = new StringFormat();
+			Font font = new Font("Arial", 10);
+			Brush brush = new SolidBrush(Color.Black);
 			format.Alignment = StringAlignment.Center;
 			format.LineAlignment = StringAlignment.Center;
 			e.Graphics.DrawString(FileName,
-			                      new Font("Arial", 10),
-			                      new SolidBrush(Color.Black),
+			                      font,
+			                      brush,
 			                      new RectangleF(bereich.Location, new SizeF(bereich.Width, 15)),
 			                      format);
 			//Seite x out
 			e.Graphics.DrawString(string.Format("Seite {0}", ++PrintPageCurrent),
-			                      new Font("Arial", 10),
-			                      new SolidBrush(Color.Black),
+			                      font,
+			                      brush,
 			                      new RectangleF(bereich.Left, bereich.Bottom-15, bereich.Width, 15),
 			                      format);
+			format.Dispose();
+			font.Dispose();
+			brush.Dispose();
 
 			ElementPaintArgs args = new ElementPaintArgs();
 				

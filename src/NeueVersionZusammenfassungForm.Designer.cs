@@ -27,6 +27,8 @@ namespace WelteLin
         public Int32 SlaveVersionSource { get; set; }
         public Int32 gVersionIndexSource { get; set; }
         public Int32 gVersionIndexTarget { get; set; }
+        // Stelle im Text, an der die nächste gedruckte Seite beginnt.
+        int druckPosition = 0;
         
         #region Überschreibungen
 		/// <summary>
@@ -279,7 +281,26 @@ namespace WelteLin
 
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            e.Graphics.DrawString(ZusammenfassungTextBox.Text, new Font("Arial", 12), new SolidBrush(Color.Black), 0, 0);
+            // Each page takes as much of the rest of the text as fits within the margins.
+            string rest = ZusammenfassungTextBox.Text.Substring(druckPosition);
+            // Mono's printer graphics places text in points; scaled to 1/100 inch it meets the margins.
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !printDocument1.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
+            int zeichen, zeilen;
+            using (Font font = new Font("Arial", 12))
+            using (Brush brush = new SolidBrush(Color.Black))
+            {
+                e.Graphics.MeasureString(rest, font, e.MarginBounds.Size, StringFormat.GenericDefault, out zeichen, out zeilen);
+                e.Graphics.DrawString(rest.Substring(0, zeichen), font, brush, e.MarginBounds, StringFormat.GenericDefault);
+            }
+            druckPosition += zeichen;
+            e.HasMorePages = druckPosition < ZusammenfassungTextBox.Text.Length;
+            if (!e.HasMorePages)
+                druckPosition = 0;
         }
     }
 }

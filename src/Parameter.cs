@@ -85,6 +85,8 @@ namespace WelteLin
                     switch (this.Bereich)
                     {
                         // Any nonzero byte reads as true.
+                        case Mem.MasterEeprom: return Convert.ToBoolean(ds.MasterEeprom[this.Adresse]);
+                        case Mem.SlaveEeprom: return Convert.ToBoolean(ds.SlaveEeprom[this.Adresse]);
                         case Mem.SlaveFram: return Convert.ToBoolean(ds.SlaveFram[this.Adresse]);
                     }
                 }
@@ -92,6 +94,8 @@ namespace WelteLin
                 {
                     switch (this.Bereich)
                     {
+                        case Mem.MasterEeprom: return (SByte)this.ds.MasterEeprom[this.Adresse];
+                        case Mem.SlaveEeprom: return (SByte)this.ds.SlaveEeprom[this.Adresse];
                         case Mem.SlaveFram: return (SByte)this.ds.SlaveFram[this.Adresse];
                     }
                 }
@@ -186,8 +190,8 @@ namespace WelteLin
                 }
                 else if (t == typeof(bool))
                 {
-                    // Stored as 1 or 0. The getter only reads bools from SlaveFram, but this
-                    // writes to both EEPROM images as well.
+                    // Stored as 1 or 0, in either EEPROM image or in SlaveFram, where the getter
+                    // reads it back.
                     Byte b = Convert.ToByte(((bool)value));
                     switch (this.Bereich)
                     {
@@ -199,7 +203,7 @@ namespace WelteLin
                 else if (t == typeof(sbyte))
                 {
                     // Going through Int16 keeps the two's-complement low byte: -1 is stored as
-                    // 0xFF, -128 as 0x80. The getter reads sbyte only from SlaveFram.
+                    // 0xFF, -128 as 0x80.
                     Byte b = BitConverter.GetBytes((Int16)((SByte)value))[0];
                     switch (this.Bereich)
                     {

@@ -210,7 +210,7 @@ namespace WelteLin
             Paras.Add(new Parameter("_Tachosignal", 102, (ushort)1200));
             Paras.Add(new Parameter("_SimulationsGeschwindigkeit", 104, (ushort)8333));
             Paras.Add(new Parameter("_StreugutImpkgSole", 106, (ushort)0));
-            Paras.Add(new Parameter("_StreubreiteImpm", 106, (ushort)0));
+            Paras.Add(new Parameter("_StreubreiteImpm", 108, (ushort)0));
             // The damping values are ushort, so each takes two addresses. The Rechts, Teller,
             // Links and Sole entries sit at 122, 124, 126 and 128.
             Paras.Add(new Parameter("_VentilDämpfungRechts", 122, (ushort)29, Parameter.Category.VentilRegler));

@@ -84,9 +84,14 @@ namespace WelteLin
 				this.Height = sizeF.Height;
 			}
 			// The background fills the whole element rectangle, which can be larger than the text.
-			epa.Graph.FillRectangle (new SolidBrush (this.farbeBkg), new RectangleF (epa.X, epa.Y, this.Width, this.Height));
+			Brush brushBkg = new SolidBrush (this.farbeBkg);
+			Brush brushText = new SolidBrush (this.farbeText);
+			epa.Graph.FillRectangle (brushBkg, new RectangleF (epa.X, epa.Y, this.Width, this.Height));
 			RectangleF layoutRectangle = new RectangleF (epa.X, epa.Y, this.Width, this.Height);
-			epa.Graph.DrawString (text, fontText, new SolidBrush (this.farbeText), layoutRectangle);
+			epa.Graph.DrawString (text, fontText, brushText, layoutRectangle);
+			brushBkg.Dispose ();
+			brushText.Dispose ();
+			fontText.Dispose ();
 		}
 	}
 	//---------------------------------------------------------------------------------------
@@ -274,9 +279,12 @@ namespace WelteLin
 			RectangleF rctValue = new RectangleF (
 			                      epa.X, epa.Y, 
 			                      this.Width, this.Height);
+			Brush brushVar = new SolidBrush (this.farbeVar);
 			epa.Graph.DrawString (value, fontVar, 
-			                      new SolidBrush (this.farbeVar), 
+			                      brushVar, 
 			                      rctValue);
+			brushVar.Dispose ();
+			fontVar.Dispose ();
 		}
 	}
 	//--------------------------------------------------------------------------
@@ -450,6 +458,8 @@ namespace WelteLin
 			// differ only below the precision of Format therefore count as equal and are not
 			// highlighted.
 			if (valueAct != valueDef) {
+				fontDef.Dispose ();
+				brushDef.Dispose ();
 				fontDef = new Font (this.FontNonDef, this.FontNonDefHeight);
 				brushDef = new SolidBrush (this.farbeNonDef);
 			}
@@ -460,8 +470,9 @@ namespace WelteLin
 			RectangleF rctValue = new RectangleF (
 			                      epa.X, epa.Y, 
 			                      sizeOfValue.Width, sizeOfValue.Height);
+			Brush brushVar = new SolidBrush (this.farbeVar);
 			epa.Graph.DrawString (valueAct, fontAct, 
-			                      new SolidBrush (this.farbeVar), 
+			                      brushVar, 
 			                      rctValue);
 
 			// Defaultwert in spitzen Klammer dahinter ausgeben.
@@ -483,6 +494,10 @@ namespace WelteLin
 			if (this.Height < rctHoehe.Height) {
 				this.Height = rctHoehe.Height;
 			}
+			brushVar.Dispose ();
+			brushDef.Dispose ();
+			fontAct.Dispose ();
+			fontDef.Dispose ();
 		}
 	}
 	//--------------------------------------------------------------------------
@@ -513,6 +528,7 @@ namespace WelteLin
 		public EVarStringlist (string name, float x, params string[] stringList) : base (name, x)
 		{
 			this.Strings = stringList;
+			this.Strings_de = new string[0];
 		}
 
 		/// <summary>
@@ -551,9 +567,9 @@ namespace WelteLin
 				// DatenSet setzen, um aktuelle Daten des K-Centers zu bekommen.
 				par.ds = epa.ds;
 
-				// Only Byte and bool values are mapped to the list. For any other type, the
-				// variable name stays visible.
-				if (par.Value.GetType () == typeof(Byte) || par.Value.GetType () == typeof(bool)) {
+				// Only Byte and bool values are mapped to the list. For any other type, or with an
+				// empty list, the variable name stays visible.
+				if ((par.Value.GetType () == typeof(Byte) || par.Value.GetType () == typeof(bool)) && strings.Length > 0) {
 					int num = Convert.ToInt32 (par.Value);
 					// An out-of-range code shows the last entry. Values below zero show the first
 					// entry.
@@ -574,14 +590,17 @@ namespace WelteLin
 			RectangleF rctValue = new RectangleF (
 			                      epa.X, epa.Y, 
 			                      sizeOfValue.Width, sizeOfValue.Height);
+			Brush brushVar = new SolidBrush (this.farbeVar);
 			epa.Graph.DrawString (value, fontVar, 
-			                      new SolidBrush (this.farbeVar), 
+			                      brushVar, 
 			                      rctValue);
 
 			this.Width = rctValue.Width;
 			if (this.Height < rctValue.Height) {
 				this.Height = rctValue.Height;
 			}
+			brushVar.Dispose ();
+			fontVar.Dispose ();
 		}
 	}
 	//---------------------------------------------------------------------
@@ -612,6 +631,7 @@ namespace WelteLin
 		public EVarDefStringlist (string name, float x, params string[] stringList) : base (name, x)
 		{
 			this.Strings = stringList;
+			this.Strings_de = new string[0];
 		}
 
 		/// <summary>
@@ -653,7 +673,8 @@ namespace WelteLin
 				// DatenSet setzen, um aktuelle Daten des K-Centers zu bekommen.
 				par.ds = epa.ds;
 
-				if (par.Value.GetType () == typeof(Byte) || par.Value.GetType () == typeof(bool)) {
+				// With an empty list both values keep the variable name.
+				if ((par.Value.GetType () == typeof(Byte) || par.Value.GetType () == typeof(bool)) && strings.Length > 0) {
 					// A bool converts to 0 or 1, so false and true select the first and second
 					// entries.
 					int num = Convert.ToInt32 (par.Value);
@@ -679,6 +700,8 @@ namespace WelteLin
 			// The comparison uses the looked-up texts. Two different codes that map to the same
 			// entry are therefore not highlighted.
 			if (valueAct != valueDef) {
+				fontDef.Dispose ();
+				brushDef.Dispose ();
 				fontDef = new Font (this.FontNonDef, this.FontNonDefHeight);
 				brushDef = new SolidBrush (this.farbeNonDef);
 			}
@@ -690,8 +713,9 @@ namespace WelteLin
 			RectangleF rctValue = new RectangleF (
 			                      epa.X, epa.Y, 
 			                      sizeOfValue.Width, sizeOfValue.Height);
+			Brush brushVar = new SolidBrush (this.farbeVar);
 			epa.Graph.DrawString (valueAct, fontAct, 
-			                      new SolidBrush (this.farbeVar), 
+			                      brushVar, 
 			                      rctValue);
 
 			// Defaultwert in spitzen Klammer dahinter ausgeben.
@@ -711,6 +735,10 @@ namespace WelteLin
 			if (this.Height < rctHoehe.Height) {
 				this.Height = rctHoehe.Height;
 			}
+			brushVar.Dispose ();
+			brushDef.Dispose ();
+			fontAct.Dispose ();
+			fontDef.Dispose ();
 		}
 	}
 	//---------------------------------------------------------------------------------------
@@ -913,6 +941,8 @@ namespace WelteLin
 					// and colour but is still drawn.
 					int idx = top - this.OffsetTop;
 					if (idx <= bottom) {
+						fontVar.Dispose ();
+						brushVar.Dispose ();
 						fontVar = new Font (this.FontHidden, this.FontHiddenHeight);
 						brushVar = new SolidBrush (this.farbeHidden);
 					}
@@ -944,6 +974,8 @@ namespace WelteLin
 			if (this.Height < rctValue.Height) {
 				this.Height = rctValue.Height;
 			}
+			brushVar.Dispose ();
+			fontVar.Dispose ();
 		}
 	}
 	//--------------------------------------------------------------------------
@@ -1014,6 +1046,8 @@ namespace WelteLin
 					// to the hidden style.
 					int idx = top - this.OffsetTop;
 					if (idx <= bottom) {
+						fontVar.Dispose ();
+						brushVar.Dispose ();
 						fontVar = new Font (this.FontHidden, this.FontHiddenHeight);
 						brushVar = new SolidBrush (this.farbeHidden);
 					}
@@ -1045,6 +1079,8 @@ namespace WelteLin
 			if (this.Height < rctValue.Height) {
 				this.Height = rctValue.Height;
 			}
+			brushVar.Dispose ();
+			fontVar.Dispose ();
 		}
 	}
 	//---------------------------------------------------------------------
@@ -1142,6 +1178,8 @@ namespace WelteLin
 
 					int idx = top - this.OffsetTop;
 					if (idx <= bottom) {
+						fontVar.Dispose ();
+						brushVar.Dispose ();
 						fontVar = new Font (this.FontHidden, this.FontHiddenHeight);
 						brushVar = new SolidBrush (this.farbeHidden);
 					}
@@ -1152,7 +1190,8 @@ namespace WelteLin
 						idx += 512;
 					}
 
-					if (arr.Length > top && arr.Length > bottom) {
+					// With an empty list the variable name stays visible.
+					if (arr.Length > top && arr.Length > bottom && strings.Length > 0) {
 						int val = Convert.ToInt32 (arr [idx]);
 						// Codes beyond the end of the list show the last entry, so the final
 						// string can act as a catch-all text.
@@ -1180,6 +1219,8 @@ namespace WelteLin
 			if (this.Height < rctValue.Height) {
 				this.Height = rctValue.Height;
 			}
+			brushVar.Dispose ();
+			fontVar.Dispose ();
 		}
 	}
 	//---------------------------------------------------------------------------------------

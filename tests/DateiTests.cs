@@ -83,6 +83,9 @@ namespace WelteLin.Tests
                 Assert.AreEqual(0, dialoge.Offen);
             }
             Assert.IsFalse(form.FileOpen);
+            // The dialogs offer the saved file next, and the title no longer names the closed one.
+            Assert.AreEqual(neu, ((FileDialog)Hilfen.Feld(form, "oeffnenFileDialog")).FileName);
+            Assert.AreEqual("K-Center v2.0", form.Text);
             DatenSet kopie = Hilfen.Lies(neu);
             Assert.AreEqual("SN-4711", kopie.Seriennummer);
             Assert.AreEqual(7, kopie.SlaveVersion);
@@ -133,9 +136,12 @@ namespace WelteLin.Tests
             datei.WriteByte(12);   // _AnzeigenHelligkeit
             datei.WriteByte(0);    // _TastenTon
             datei.WriteByte(1);    // _Sprache
-            // All further fields read as zero.
+            // All further fields read as zero, but for two words.
             datei.Write(new byte[1000], 0, 1000);
-            return datei.ToArray();
+            byte[] bytes = datei.ToArray();
+            BitConverter.GetBytes((ushort)1234).CopyTo(bytes, 114);    // _StreugutImpkgSole
+            BitConverter.GetBytes((ushort)2500).CopyTo(bytes, 125);    // _StreubreiteImpm
+            return bytes;
         }
 
         [Test]
@@ -144,7 +150,16 @@ namespace WelteLin.Tests
             string pfad = Path.Combine(ordner, "alt.k-tronic");
             File.WriteAllBytes(pfad, KTronic());
 
-            Hilfen.Oeffnen(form, pfad);
+            // A file that may only be read (immutable, even for root) is imported all the same.
+            Hilfen.Ausfuehren("chattr", "+i " + pfad);
+            try
+            {
+                Hilfen.Oeffnen(form, pfad);
+            }
+            finally
+            {
+                Hilfen.Ausfuehren("chattr", "-i " + pfad);
+            }
 
             DatenSet ds = form.dsFile;
             Assert.AreEqual("Alt", ds.Name);
@@ -158,6 +173,9 @@ namespace WelteLin.Tests
             // Fields after the header take the file's zeros instead of their defaults.
             ps["_TastenTon"].ds = ds;
             Assert.AreEqual(false, ps["_TastenTon"].Value);
+            ps["_StreugutImpkgSole"].ds = ps["_StreubreiteImpm"].ds = ds;
+            Assert.AreEqual(1234, ps["_StreugutImpkgSole"].Value);
+            Assert.AreEqual(2500, ps["_StreubreiteImpm"].Value);
 
             Assert.IsTrue(form.FileOpen);
             Assert.IsTrue(form.FileHasToSave);

@@ -45,7 +45,7 @@ namespace WelteLin.Tests
         /// <summary>
         /// Dunkle Punkte in den Zeilen von oben bis unten der Seite.
         /// </summary>
-        static bool Beschriftet(Bitmap seite, int oben, int unten)
+        internal static bool Beschriftet(Bitmap seite, int oben, int unten)
         {
             for (int y = oben; y < unten; y++)
                 for (int x = 0; x < seite.Width; x++)
@@ -104,6 +104,18 @@ namespace WelteLin.Tests
             Panel panel = (Panel)Hilfen.Feld(form, "panel");
             panel.Refresh();
             Assert.Greater(panel.AutoScrollMinSize.Height, 0);
+            // So does the layout as Init builds it, whose lists have no German texts yet.
+            ElementSammlung sammlung = new ElementSammlung();
+            sammlung.Init();
+            using (Bitmap bild = new Bitmap(800, 600))
+            using (Graphics grafik = Graphics.FromImage(bild))
+            {
+                ElementPaintArgs args = new ElementPaintArgs();
+                args.ds = form.dsFile;
+                args.ps = form.General.versions[form.General.FindVersionIndex(7)].Parameter;
+                args.Graph = grafik;
+                sammlung.sets[0].Paint(args);
+            }
 
             // The restart itself is not possible inside the test runner; the choice is saved first.
             TargetInvocationException neustart = Assert.Throws<TargetInvocationException>(() => Hilfen.Klick(form, "SpracheEnglisch_Click"));

@@ -170,6 +170,16 @@ namespace WelteLin.Tests
             form.Dispose();
         }
 
+        /// <summary>
+        /// Führt ein Programm aus und erwartet Erfolg.
+        /// </summary>
+        public static void Ausfuehren(string programm, string argumente)
+        {
+            Process prozess = Process.Start(programm, argumente);
+            prozess.WaitForExit();
+            Assert.AreEqual(0, prozess.ExitCode, programm + " " + argumente);
+        }
+
         public static void Schreibe(string pfad, DatenSet ds)
         {
             using (Stream stream = File.Create(pfad))
@@ -239,11 +249,12 @@ namespace WelteLin.Tests
         public readonly string Datei;
 
         /// <summary>
-        /// Startet den Stand-in; speicher belegt die Speicherdatei vorher (null: neue Datei).
+        /// Startet den Stand-in; speicher belegt die Speicherdatei vorher (null: neue Datei), link
+        /// ist die Schnittstelle (null: im Ordner).
         /// </summary>
-        public Steuerung(string ordner, byte[] speicher, int masterVersion, int slaveVersion)
+        public Steuerung(string ordner, byte[] speicher, int masterVersion, int slaveVersion, string link = null)
         {
-            Link = Path.Combine(ordner, "tty");
+            Link = link ?? Path.Combine(ordner, "tty");
             Datei = Path.Combine(ordner, "speicher.bin");
             if (speicher != null)
                 File.WriteAllBytes(Datei, speicher);

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +82,36 @@ namespace WelteLin.Tests
         }
 
         [Test]
+        public void AuslesenMitComAutoUebergehtSchnittstellenDieNichtAufgehen()
+        {
+            // Ports that cannot be opened, listed before and after the controller's.
+            string[] tot = { "/dev/ttyACM77", "/dev/ttyACM78" };
+            File.Delete(tot[0]);
+            Hilfen.Ausfuehren("ln", "-s /nicht-da " + tot[0]);
+            try
+            {
+                using (Steuerung steuerung = new Steuerung(ordner, null, 7, 7, "/dev/ttyUSB77"))
+                using (Dialoge dialoge = new Dialoge())
+                {
+                    Hilfen.Ausfuehren("ln", "-sf /nicht-da " + tot[1]);
+                    Settings.Default.Schnittstelle = "COM AUTO";
+                    dialoge.Fenster<AuslesenForm>(f => Hilfen.Knopf(f, "StartButton"));
+                    dialoge.Fenster<AuslesenForm>(Fertig, f => Hilfen.Knopf(f, "FertigButton"));
+                    Hilfen.Klick(form, "OnAuslesen_Click");
+                    Assert.AreEqual(0, dialoge.Offen);
+                    CollectionAssert.IsEmpty(dialoge.Meldungen);
+                }
+            }
+            finally
+            {
+                File.Delete(tot[0]);
+                File.Delete(tot[1]);
+            }
+            Assert.IsTrue(form.FileOpen);
+            Assert.AreEqual(7, form.dsFile.SlaveVersion);
+        }
+
+        [Test]
         public void AuslesenOhneSteuerungMeldetFehler()
         {
             Settings.Default.Schnittstelle = Path.Combine(ordner, "keine-steuerung");
@@ -142,6 +174,88 @@ namespace WelteLin.Tests
             }
         }
 
+        [Test]
+        public void BeschreibenAbbrechenStopptDieUebertragung()
+        {
+            byte[] speicher = new byte[Steuerung.Groesse];
+            Setze(speicher, Steuerung.SlaveEeprom, 0, 7);
+            Setze(speicher, Steuerung.SlaveEeprom, 4095, 0x5A);
+            Setze(speicher, Steuerung.SlaveFram, 2047, 0x77);
+            string pfad = Path.Combine(ordner, "streuer.k-center");
+            Hilfen.Schreibe(pfad, Hilfen.Beispiel());
+            Hilfen.Oeffnen(form, pfad);
+
+            using (Steuerung steuerung = new Steuerung(ordner, speicher, 7, 7))
+            {
+                BeschreibenForm beschreiben = null;
+                using (Dialoge dialoge = new Dialoge())
+                {
+                    Settings.Default.Schnittstelle = steuerung.Link;
+                    dialoge.Fenster<BeschreibenForm>(f =>
+                    {
+                        // Cancelled while the controller is being read.
+                        beschreiben = f;
+                        ((System.ComponentModel.BackgroundWorker)Hilfen.Feld(f, "DatenLesenWorker")).ProgressChanged += (o, e) =>
+                        {
+                            if (e.ProgressPercentage == 100)
+                                Hilfen.Knopf(f, "AbbruchButton");
+                        };
+                        Hilfen.Knopf(f, "StartButton");
+                    });
+                    dialoge.Fenster<BeschreibenEinstellungenForm>(f => Hilfen.Knopf(f, "FertigButton"));
+                    Hilfen.Klick(form, "OnBeschreiben_Click");
+                    Assert.AreEqual(0, dialoge.Offen);
+                }
+                // The transfer ends, one way or the other, by closing the port.
+                BootLoaderPort port = (BootLoaderPort)Hilfen.Feld(beschreiben, "bld");
+                for (int i = 0; i < 200 && port.IsOpen; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.IsFalse(port.IsOpen);
+                steuerung.Dispose();
+                byte[] danach = steuerung.Speicher();
+                Assert.AreEqual(0x5A, danach[Steuerung.SlaveEeprom + 4095]);
+                Assert.AreEqual(0x77, danach[Steuerung.SlaveFram + 2047]);
+            }
+        }
+
+        [Test]
+        public void BeschreibenEinstellungenOhneVerbindungBrechenAb()
+        {
+            // The message loop reports what the dialog throws here.
+            System.Collections.Generic.List<Exception> fehler = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler melden = (o, e) => fehler.Add(e.Exception);
+            Application.ThreadException += melden;
+            try
+            {
+                using (BeschreibenEinstellungenForm einstellungen = new BeschreibenEinstellungenForm())
+                {
+                    einstellungen.bld = new BootLoaderPort();
+                    Assert.AreEqual(DialogResult.Cancel, einstellungen.ShowDialog());
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= melden;
+            }
+            CollectionAssert.IsEmpty(fehler);
+        }
+
+        [Test]
+        public void ParameterImEepromLiestZurueckWasGeschriebenWurde()
+        {
+            DatenSet ds = new DatenSet();
+            Parameter schalter = new Parameter("_Schalter", Parameter.Mem.MasterEeprom, 20, false, Parameter.Category.Neutral);
+            Parameter versatz = new Parameter("_Versatz", Parameter.Mem.SlaveEeprom, 21, (sbyte)0, Parameter.Category.Neutral);
+            schalter.ds = versatz.ds = ds;
+            schalter.Value = true;
+            versatz.Value = (sbyte)-3;
+            Assert.AreEqual(true, schalter.Value);
+            Assert.AreEqual((sbyte)-3, versatz.Value);
+        }
+
         static void Update(MainForm form, Dialoge dialoge)
         {
             dialoge.Fenster<NeueVersionForm>(f => Hilfen.Knopf(f, "StartButton"));
@@ -159,10 +273,19 @@ namespace WelteLin.Tests
                 {
                     Settings.Default.Schnittstelle = steuerung.Link;
                     string zusammenfassung = null;
+                    PreviewPageInfo[] seiten = null;
                     Update(form, dialoge);
                     dialoge.Fenster<NeueVersionZusammenfassungForm>(f =>
                     {
-                        zusammenfassung = Hilfen.Control<TextBox>(f, "ZusammenfassungTextBox").Text;
+                        TextBox text = Hilfen.Control<TextBox>(f, "ZusammenfassungTextBox");
+                        zusammenfassung = text.Text;
+                        // Printed, a summary longer than one page.
+                        text.Text = string.Join(Environment.NewLine, Enumerable.Range(1, 100).Select(i => "Zeile " + i));
+                        PrintDocument dokument = (PrintDocument)Hilfen.Feld(f, "printDocument1");
+                        PreviewPrintController vorschau = new PreviewPrintController();
+                        dokument.PrintController = vorschau;
+                        dokument.Print();
+                        seiten = vorschau.GetPreviewPageInfo();
                         Hilfen.Knopf(f, "FertigButton");
                     });
                     dialoge.Fenster<NeueVersionForm>(Fertig, f => Hilfen.Knopf(f, "FertigButton"));
@@ -171,6 +294,8 @@ namespace WelteLin.Tests
                     CollectionAssert.IsEmpty(dialoge.Meldungen);
                     StringAssert.Contains(">Version 7", zusammenfassung);
                     StringAssert.Contains(">" + ziel.Name + "<", zusammenfassung);
+                    Assert.Greater(seiten.Length, 1);
+                    Assert.IsFalse(DesktopTests.Beschriftet((Bitmap)seiten[0].Image, 0, 90), "Rand oben");
                 }
                 byte[] danach = steuerung.Speicher();
                 CollectionAssert.AreEqual(ziel.Daten.MasterFlash.Daten, danach.Skip(Steuerung.MasterFlash).Take(ziel.Daten.MasterFlash.Daten.Length).ToArray());
