@@ -86,8 +86,7 @@ namespace WelteLin.Tests
         {
             // Ports that cannot be opened, listed before and after the controller's.
             string[] tot = { "/dev/ttyACM77", "/dev/ttyACM78" };
-            File.Delete(tot[0]);
-            Hilfen.Ausfuehren("ln", "-s /nicht-da " + tot[0]);
+            Hilfen.Ausfuehren("ln", "-sf /nicht-da " + tot[0]);
             try
             {
                 using (Steuerung steuerung = new Steuerung(ordner, null, 7, 7, "/dev/ttyUSB77"))
