@@ -221,7 +221,7 @@ namespace WelteLin
 
             if (gVersionIndexSource < 0)
             {
-                gVersionIndexSource  = General.FintVersionIndexLowest();
+                gVersionIndexSource  = General.FindVersionIndexLowest();
                 AktuelleVersionTextBox.Text = General.versions[gVersionIndexSource].Name + "  ( v" + MasterVersionSource + " / v" + SlaveVersionSource + " )";
             }
             else
@@ -231,7 +231,7 @@ namespace WelteLin
 
             if (gVersionIndexFile < 0)
             {
-                gVersionIndexFile = General.FintVersionIndexLowest();
+                gVersionIndexFile = General.FindVersionIndexLowest();
                 DateiVersionTextBox.Text = General.versions[gVersionIndexFile].Name + "  ( v" + MasterVersionFile + " / v" + SlaveVersionFile + " )";
             }
             else

@@ -54,7 +54,7 @@ namespace WelteLin {
       if (this.gVersionIndexSource < 0) {
         // Without an exact match the lowest version is assumed, and the raw master and slave
         // numbers are shown beside it.
-        this.gVersionIndexSource = General.FintVersionIndexLowest();
+        this.gVersionIndexSource = General.FindVersionIndexLowest();
         this.AktuelleVersionTextBox.Text = General.versions[this.gVersionIndexSource].Name + "  ( v" + this.MasterVersionSource.ToString() + " / v" + this.SlaveVersionSource.ToString() + " )";
       }
       else {

@@ -111,7 +111,7 @@ namespace WelteLin
 
             return indexHighestVersion;
         }
-        public int FintVersionIndexLowest()
+        public int FindVersionIndexLowest()
         {
 
             int indexLowestVersion = 0;
