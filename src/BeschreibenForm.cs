@@ -395,22 +395,22 @@ namespace WelteLin
             }
 
             this.FormState(2);
-            BeschreibenEinstellungenForm beschreibenEinsteungenForm =
+            BeschreibenEinstellungenForm beschreibenEinstellungenForm =
                 new BeschreibenEinstellungenForm();
 
-            beschreibenEinsteungenForm.bld = this.bld;
-            beschreibenEinsteungenForm.General = this.General;
+            beschreibenEinstellungenForm.bld = this.bld;
+            beschreibenEinstellungenForm.General = this.General;
 
-            beschreibenEinsteungenForm.MasterVersionFile = this.MasterVersionFile;
-            beschreibenEinsteungenForm.SlaveVersionFile = this.SlaveVersionFile;
-            beschreibenEinsteungenForm.VentilreglerCheckBox.Checked =
+            beschreibenEinstellungenForm.MasterVersionFile = this.MasterVersionFile;
+            beschreibenEinstellungenForm.SlaveVersionFile = this.SlaveVersionFile;
+            beschreibenEinstellungenForm.VentilreglerCheckBox.Checked =
                 Settings.Default.VentilReglerUebertragen;
 
             // The port is already open at this point, so leaving the settings dialog without OK
             // has to disconnect it.
-            if (beschreibenEinsteungenForm.ShowDialog() != DialogResult.OK)
+            if (beschreibenEinstellungenForm.ShowDialog() != DialogResult.OK)
             {
-                beschreibenEinsteungenForm.Dispose();
+                beschreibenEinstellungenForm.Dispose();
                 this.bld.Disconnect();
                 this.FormState(0);
                 return;
@@ -418,21 +418,21 @@ namespace WelteLin
 
             // The dialog may change the file versions shown to it and supplies the device's
             // versions. The version indexes select entries in General.versions for the merge.
-            this.MasterVersionFile = beschreibenEinsteungenForm.MasterVersionFile;
-            this.SlaveVersionFile = beschreibenEinsteungenForm.SlaveVersionFile;
+            this.MasterVersionFile = beschreibenEinstellungenForm.MasterVersionFile;
+            this.SlaveVersionFile = beschreibenEinstellungenForm.SlaveVersionFile;
 
-            this.gVersionIndexFile = beschreibenEinsteungenForm.gVersionIndexFile;
+            this.gVersionIndexFile = beschreibenEinstellungenForm.gVersionIndexFile;
 
-            this.MasterVersionSource = beschreibenEinsteungenForm.MasterVersionSource;
-            this.SlaveVersionSource = beschreibenEinsteungenForm.SlaveVersionSource;
-            this.gVersionIndexSource = beschreibenEinsteungenForm.gVersionIndexSource;
+            this.MasterVersionSource = beschreibenEinstellungenForm.MasterVersionSource;
+            this.SlaveVersionSource = beschreibenEinstellungenForm.SlaveVersionSource;
+            this.gVersionIndexSource = beschreibenEinstellungenForm.gVersionIndexSource;
 
             // Saved before reading starts because the merge step reads this setting rather than
             // the dialog.
             Settings.Default.VentilReglerUebertragen =
-                beschreibenEinsteungenForm.VentilreglerCheckBox.Checked;
+                beschreibenEinstellungenForm.VentilreglerCheckBox.Checked;
             Settings.Default.Save();
-            beschreibenEinsteungenForm.Dispose();
+            beschreibenEinstellungenForm.Dispose();
 
 
             this.DatenLesenWorker.RunWorkerAsync();

@@ -382,7 +382,7 @@ namespace WelteLin
         private void PageFill(byte cmd, byte[] page)
         {
             int bytes = page.Count();
-            byte Bytes = (byte)bytes;
+            byte count = (byte)bytes;
 
             bool ok = true;
             try
@@ -395,7 +395,7 @@ namespace WelteLin
             }
             try
             {
-                SndRcvChkByte(Bytes);
+                SndRcvChkByte(count);
             }
             catch (ApplicationException)
             {

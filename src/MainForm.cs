@@ -441,14 +441,14 @@ namespace WelteLin
 				// coordinates.
 				e.Graphics.TranslateTransform(p.AutoScrollPosition.X, p.AutoScrollPosition.Y);
 				args.Graph = e.Graphics;
-				ElementSet addr = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente;
+				ElementSet elem = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente;
 				
-				addr.X = 15;
-				addr.Y = 20;
-				addr.Paint(args);
+				elem.X = 15;
+				elem.Y = 20;
+				elem.Paint(args);
 				// The scroll area follows the size the elements report after painting. The first
 				// paint after opening sets the scrollbars.
-				p.AutoScrollMinSize = new System.Drawing.Size((int)addr.Width , (int)addr.Height);
+				p.AutoScrollMinSize = new System.Drawing.Size((int)elem.Width , (int)elem.Height);
 			}
 		}
 		#endregion

@@ -342,13 +342,13 @@ namespace WelteLin
         /// Bereich must agree with the type of def: most typed accesses are handled only for
         /// SlaveFram, and the rest fall back to returning Name or to doing nothing.
         /// </summary>
-        public Parameter(string name, Mem bereich, int address, object def, Category ketegorie)
+        public Parameter(string name, Mem bereich, int address, object def, Category kategorie)
         {
             this.Name = name;
             this.Bereich = bereich;
             this.Adresse = address;
             this.Default = def;
-            this.Kategorie = ketegorie;
+            this.Kategorie = kategorie;
         }
 
         #endregion
