@@ -345,7 +345,7 @@ namespace WelteLin
             // Same order as the read loop in BeschreibenForm: each pass moves two bytes of each
             // EEPROM and one byte of FRAM, so 2048 passes cover 4096 EEPROM bytes and 2048 FRAM
             // bytes.
-            for (int i = 0; i < 2048; i++)
+            for (int i = 0; i < DatenSet.FramGroesse; i++)
             {
                 if (backgroundWorker.CancellationPending)
                 {

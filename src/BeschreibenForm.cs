@@ -455,7 +455,7 @@ namespace WelteLin
                 // cover 4096 EEPROM bytes and 2048 FRAM bytes. The array index follows the call
                 // order, so reordering the reads within a pass changes which index each byte is
                 // stored at.
-                for (int i = 0; i < 2048; i++)
+                for (int i = 0; i < DatenSet.FramGroesse; i++)
                 {
                     if (backgroundWorker.CancellationPending)
                     {
@@ -586,7 +586,7 @@ namespace WelteLin
 
                 // Same order and count as the read loop: two bytes per EEPROM and one FRAM byte
                 // per pass, all starting from base 0 set above.
-                for (int i = 0; i < 2048; i++)
+                for (int i = 0; i < DatenSet.FramGroesse; i++)
                 {
                     if (backgroundWorker.CancellationPending)
                     {

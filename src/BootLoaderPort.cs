@@ -36,8 +36,7 @@ namespace WelteLin
         private const byte SLAVE_FRAM_WRITE_BYTE = 0x1A;
         private const byte SLAVE_FRAM_READ_BYTE = 0x1B;
         /// <summary>
-        /// DoConnect sends these two bytes as literals, so changing the constants here does not
-        /// change the handshake.
+        /// The two handshake bytes that DoConnect sends to enter the bootloader.
         /// </summary>
         private const byte CMD_ENTER_BLD_LOW = 0xFF;
         private const byte CMD_ENTER_BLD_HIGH = 0xE0;
@@ -223,7 +222,7 @@ namespace WelteLin
                 bool rcvHigh = true;
                 try
                 {
-                    SndRcvChkByte(0xFF);
+                    SndRcvChkByte(CMD_ENTER_BLD_LOW);
                 }
                 catch (ApplicationException)
                 {
@@ -231,7 +230,7 @@ namespace WelteLin
                 }
                 try
                 {
-                    SndRcvChkByte(0xE0);
+                    SndRcvChkByte(CMD_ENTER_BLD_HIGH);
                 }
                 catch (ApplicationException)
                 {
@@ -298,9 +297,7 @@ namespace WelteLin
 
             // The expected echo starts as the bitwise inverse of the sent byte, so a read timeout
             // always leaves a mismatch; for example 0x05 becomes 0xFA.
-            int binv = snd;
-            binv = ~binv;
-            byte rcv = (byte)binv;
+            byte rcv = (byte)~snd;
             try
             {
                 Write(sndb, 0, 1);
