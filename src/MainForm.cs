@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 using System.IO.Ports;
-using WelteLin;
 using WelteLin.Properties;
 using System.Drawing;
 using System.Drawing.Text;
@@ -424,7 +423,7 @@ namespace WelteLin
 				{
 					panel.AutoScroll = false;
 					panel.BackColor = SystemColors.AppWorkspace;
-					panel.BackgroundImage = (Image)Properties.Resources.weltelin;
+					panel.BackgroundImage = Properties.Resources.weltelin;
 				}
 				FileWasOpen = FileOpen;
 			}
@@ -436,12 +435,12 @@ namespace WelteLin
 				args.ds = dsFile;
 				// Parameters and layout come from the version matching the data set's
 				// SlaveVersion.
-				args.ps = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Parameter;
+				args.ps = General.versions[General.FindVersionIndex(dsFile.SlaveVersion)].Parameter;
 				// Shifting by the (negative) scroll offset lets the elements draw in content
 				// coordinates.
 				e.Graphics.TranslateTransform(p.AutoScrollPosition.X, p.AutoScrollPosition.Y);
 				args.Graph = e.Graphics;
-				ElementSet elem = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente;
+				ElementSet elem = General.versions[General.FindVersionIndex(dsFile.SlaveVersion)].Elemente;
 				
 				elem.X = 15;
 				elem.Y = 20;
@@ -470,7 +469,7 @@ namespace WelteLin
 			// The page counter and the elements' print position are reset for every run, because
 			// preview and real printing each run the document from the start.
 			PrintPageCurrent = 0;
-			General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente.BeginPrint();
+			General.versions[General.FindVersionIndex(dsFile.SlaveVersion)].Elemente.BeginPrint();
 		}
 		void printDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
@@ -510,10 +509,10 @@ namespace WelteLin
 			ElementPaintArgs args = new ElementPaintArgs();
 				
 			args.ds = dsFile;
-			args.ps = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Parameter;
+			args.ps = General.versions[General.FindVersionIndex(dsFile.SlaveVersion)].Parameter;
 			args.Graph = e.Graphics;
 			
-			ElementSet elem = General.versions[General.FindVersionIndex((int)dsFile.SlaveVersion)].Elemente;
+			ElementSet elem = General.versions[General.FindVersionIndex(dsFile.SlaveVersion)].Elemente;
 			
 			// These offsets keep the content clear of the 15-unit header and footer lines.
 			elem.X = bereich.Left + 30;

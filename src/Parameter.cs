@@ -112,9 +112,9 @@ namespace WelteLin
                                 case "_SlaveVersion": return this.ds.SlaveVersion;
                             }
                             break;
-                        case Mem.MasterEeprom: return Convert.ToByte(ds.MasterEeprom[Adresse]);
-                        case Mem.SlaveEeprom: return Convert.ToByte(ds.SlaveEeprom[Adresse]);
-                        case Mem.SlaveFram: return Convert.ToByte(ds.SlaveFram[Adresse]);
+                        case Mem.MasterEeprom: return ds.MasterEeprom[Adresse];
+                        case Mem.SlaveEeprom: return ds.SlaveEeprom[Adresse];
+                        case Mem.SlaveFram: return ds.SlaveFram[Adresse];
                     }
                 }
                 else if (t == typeof(Int16))
@@ -214,7 +214,7 @@ namespace WelteLin
                 }
                 else if (t == typeof(byte))
                 {
-                    Byte b = Convert.ToByte(((byte)value));
+                    Byte b = (byte)value;
                     switch (this.Bereich)
                     {
                         case Mem.General:

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-
-using System.Net.Sockets;
-
-
-
 namespace WelteLin
 {
     /// <summary>
