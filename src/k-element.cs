@@ -504,7 +504,7 @@ namespace WelteLin
 	public class EVarStringlist : EVar
 	{
 		/// <summary>
-		/// Stringist.
+		/// Stringliste.
 		/// </summary>
 		public string[] Strings {
 			get;
@@ -512,7 +512,7 @@ namespace WelteLin
 		}
 
 		/// <summary>
-		/// Stringist, de.
+		/// Stringliste, de.
 		/// </summary>
 		public string[] Strings_de {
 			get;
@@ -607,7 +607,7 @@ namespace WelteLin
 	public class EVarDefStringlist : EVarDef
 	{
 		/// <summary>
-		/// Stringist.
+		/// Stringliste.
 		/// </summary>
 		public string[] Strings {
 			get;
@@ -615,7 +615,7 @@ namespace WelteLin
 		}
 
 		/// <summary>
-		/// Stringist, de.
+		/// Stringliste, de.
 		/// </summary>
 		public string[] Strings_de {
 			get;
@@ -1087,7 +1087,7 @@ namespace WelteLin
 	public class EErrWarnTextStringlist : EErrWarn
 	{
 		/// <summary>
-		/// Stringist.
+		/// Stringliste.
 		/// </summary>
 		public string[] Strings {
 			get;
@@ -1095,7 +1095,7 @@ namespace WelteLin
 		}
 
 		/// <summary>
-		/// Stringist, de.
+		/// Stringliste, de.
 		/// </summary>
 		public string[] Strings_de {
 			get;
